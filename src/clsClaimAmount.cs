@@ -1,0 +1,14 @@
+using PIPShared.Shared;
+
+
+namespace SeldaRo
+{
+    public  class clsClaimAmount
+    {
+        public clsClaimAmount()
+        { 
+        
+        }
+
+    }
+}
