@@ -1,17 +1,13 @@
-using SeldaRo.Model;
 using System;
 using System.Collections.Generic;
 using PIPShared;
 using System.Text.RegularExpressions;
 using PIPShared.Shared;
-using PIR.Entities;
 using PIPShared.Error;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 using System.Timers;
 using System.Data.Common;
-using EBay.IntAuto.Net.Interfaces;
-using SeldaRo.Bll;
 namespace SeldaRo
 {
     public class clsICF_FormBACKUP : clsICF

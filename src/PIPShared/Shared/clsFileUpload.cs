@@ -1,0 +1,9 @@
+namespace PIPShared.Shared
+{
+    /// <summary>
+    /// A file uploaded with the web claim form
+    /// </summary>
+    public class clsFileUpload
+    {
+    }
+}

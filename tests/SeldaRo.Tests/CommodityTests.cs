@@ -1,0 +1,21 @@
+using PIPShared.Error;
+using SeldaRo;
+using Xunit;
+
+public class CommodityTests
+{
+    [Fact]
+    public void CommodityRow_PassesAndGivesValues()
+    {
+        clsCommodities oCommodities = new clsCommodities("110-2233");
+        oCommodities.ListofCommodity = new List<clsCommodity> { new clsCommodity(1, "1Z999", "item-123", "Lamp", "Home>Lamps", "2", "10.50", "21.00") };
+        clsCommodity oCommodity = oCommodities.ListofCommodity[0];
+
+        Assert.True(oCommodity.PassValidate);
+        Assert.Null(oCommodity.moListofclsError);
+        Assert.Equal("item-123", oCommodity.URL);
+        Assert.Equal(2, oCommodity.Quantity);
+        Assert.Equal(10.50m, oCommodity.ItemValue);
+        Assert.Equal(21.00m, oCommodity.TotalValue);
+    }
+}
