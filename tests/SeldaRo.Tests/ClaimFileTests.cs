@@ -33,4 +33,19 @@ public class ClaimFileTests
         Assert.Equal("-0500", oClaim.ShipDateGMTOffSet);
         Assert.Equal(45.50m, oClaim.ClaimAmount);
     }
+
+    [Fact]
+    public void InternationalRow_KeepsShipDateAndTakesContactFieldsAsGiven()
+    {
+        string[] a = mstrRow;
+        ClsICFeBayInternationalShipping oClaim = new ClsICFeBayInternationalShipping(5, null, a[0], a[1], a[2], a[3], a[4], "", "", "", "", "",
+            "", "", "", "", "", "", a[16], a[17], a[18], a[19], a[20], a[21], a[22], a[23]);
+
+        Assert.True(oClaim.PassValidate);
+        Assert.Null(oClaim.moListofclsError);
+        Assert.Equal(5, oClaim.FileReceivedID);
+        Assert.Equal(new DateTime(2024, 9, 10, 8, 0, 0), oClaim.ShipDate);
+        Assert.Equal("", oClaim.Email);
+        Assert.Equal("110-2233", oClaim.TransactionID);
+    }
 }

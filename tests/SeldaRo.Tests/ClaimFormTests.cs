@@ -34,6 +34,15 @@ public class ClaimFormTests
     }
 
     [Fact]
+    public void TransactionID_LeavesTrackingNumber()
+    {
+        clsICF_FormBACKUP oForm = new clsICF_FormBACKUP { TrackingNumber = "1Z999", TransactionID = "110-22" };
+
+        Assert.Equal("1Z999", oForm.TrackingNumber);
+        Assert.Equal("110-22", oForm.TransactionID);
+    }
+
+    [Fact]
     public void WebClaimForm_GivesRequiredMessagesAndSetterRows()
     {
         clsICF_Form oForm = new clsICF_Form { CustomerID = "seller1", TrackingNumber = "1Z999", BuyerFirstName = "Bob", BuyerLastName = "Ray",

@@ -35,6 +35,23 @@ public class ITFTests
         Assert.True(oITF.WarningShown);
     }
 
+    [Theory]
+    [InlineData("2024-07-01 10:00:00", "-0700", "2024-07-01 08:00:00")]
+    [InlineData("2024-12-01 23:30:00", "-0800", "2024-12-01 20:30:00")]
+    public void VoidRow_KeepsFileTimeWithCaliforniaTime(string pstrTime, string pstrCAOffset, string pstrCATime)
+    {
+        clsITF oITF = NewITF((TransactionCode, "VOID"), (TransactionTime, pstrTime));
+        clsITFVoidTime oVoid = oITF.moclsITFVoidTime;
+
+        Assert.True(oITF.PassValidate);
+        Assert.Contains(oITF.TransactionTimeOffset, new[] { "-0500", "-0600" });
+        Assert.Null(oVoid.moListofclsError);
+        Assert.Equal(DateTime.Parse(pstrTime).AddHours(5), oVoid.GMTTransactionTime);
+        Assert.Equal(pstrCAOffset, oVoid.CAGMTOffset);
+        Assert.Equal(DateTime.Parse(pstrCATime), oVoid.CAGMTTransactionTime);
+        Assert.Equal(DateTime.Parse(pstrCATime).Date, oVoid.CAGMTTransactionDate);
+    }
+
     [Fact]
     public void StoredRow_TakesValuesAndKeepsMatchingPremiumDue()
     {

@@ -328,7 +328,18 @@ namespace SeldaRo
 
         private string GetCAGMTOffset()
         {
-            return null;
+            DateTime dtCATime;
+            string strOffset = null;
+            try
+            {
+                dtCATime = TimeZoneInfo.ConvertTimeFromUtc(this.m_dtGMTTransactionTime, TimeZoneInfo.FindSystemTimeZoneById("Pacific Standard Time"));
+                this.StringCAGMTTransactionTime = dtCATime.ToString("yyyy-MM-dd HH:mm:ss");
+                strOffset = (dtCATime - this.m_dtGMTTransactionTime).ToString().Replace(":", "").Substring(0, 5);
+            }
+            catch (Exception)
+            {
+            }
+            return strOffset;
         }
 
         #endregion

@@ -845,11 +845,11 @@ namespace SeldaRo
                                 if (DateTime.TryParse(mstrShipDate, out tempDateTime) == false)
                                 {
                                     blnFlag = false;
-                                    mdtShipDate = null;
+                                    ShipDate = null;
                                 }
                                 else
                                 {
-                                    mdtShipDate = tempDateTime;
+                                    ShipDate = tempDateTime;
                                     strTimeZone = strShipDate.Substring(strShipDate.Length - 5);
                                     if (int.TryParse(strTimeZone, out iTimeGMTOffset))
                                     {

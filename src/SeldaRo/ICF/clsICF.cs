@@ -16,6 +16,7 @@ namespace SeldaRo
         internal int m_intClaimFilesReceivedID;
         internal string m_strClaimFile;
         internal string m_strTrackingNumber = "";
+        internal string m_strTransactionID;
         internal string m_strClaimID;
         List<clsITF> mListofITF;
         internal DateTime m_dtClaimDate;
@@ -279,8 +280,8 @@ namespace SeldaRo
         /// </summary>
         public virtual string TransactionID
         {
-            get { return m_strTrackingNumber; }
-            set { m_strTrackingNumber = value; }
+            get { return m_strTransactionID; }
+            set { m_strTransactionID = value; }
         }
 
         /// <summary>
