@@ -29,6 +29,16 @@ public class ACHTests
     }
 
     [Fact]
+    public void NegativeClaim_GetsPlusSign()
+    {
+        clsACHClaim oClaim = new clsACHClaim("PIP", moAccount, new List<clsClaim>(), -3.10m);
+
+        Assert.Equal('+', oClaim.TransactionSign);
+        Assert.Equal(3, oClaim.TransactionDollars);
+        Assert.Equal("10", oClaim.TransactionCents);
+    }
+
+    [Fact]
     public void Invoice_RoundsWithRemainderAndFileSumsInvoices()
     {
         clsACHInvoice oInvoice = NewInvoice("PIP", 5.004m, 100.123m);
@@ -47,5 +57,16 @@ public class ACHTests
         Assert.Equal('+', oFile.TransactionSign);
         Assert.Equal(126, oFile.TransactionDollar);
         Assert.Equal("13", oFile.TransactionCents);
+    }
+
+    [Fact]
+    public void NegativeEBaySendInvoice_GetsMinusAndNextDay()
+    {
+        clsACHInvoice oInvoice = NewInvoice("EBAYSEND", -30.00m, 10.00m);
+
+        Assert.Equal('-', oInvoice.TransactionSign);
+        Assert.Equal(20, oInvoice.TransactionDollars);
+        Assert.Equal("00", oInvoice.TransactionCents);
+        Assert.Equal(DateTime.Now.AddDays(1).ToString("MMddyyyy"), oInvoice.ACHDate);
     }
 }

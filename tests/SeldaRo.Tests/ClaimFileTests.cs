@@ -48,4 +48,18 @@ public class ClaimFileTests
         Assert.Equal("", oClaim.Email);
         Assert.Equal("110-2233", oClaim.TransactionID);
     }
+
+    [Theory]
+    [InlineData(ClaimDate, "09-18-2024 09:30:00", "ClaimDate-The value in the field is outside of defined length or range, incorrect data type or improper format.")]
+    [InlineData(ClaimDate, "", "ClaimDate-Required value is missing.")]
+    [InlineData(Email, "seller.example.com", "Email-Invalid Email")]
+    public void BadField_IsRejected(int pintField, string pstrValue, string pstrMessage)
+    {
+        clsICFBase oClaim = NewClaim(pintField, pstrValue);
+
+        clsError oError = Assert.Single(oClaim.moListofclsError);
+        Assert.Equal(pstrMessage.Split('-')[0], oError.FieldName);
+        Assert.Equal(pstrMessage, oError.ErrorMessage);
+        Assert.False(oClaim.PassValidate);
+    }
 }

@@ -42,6 +42,47 @@ public class ClaimFormTests
         Assert.Equal("110-22", oForm.TransactionID);
     }
 
+    [Theory]
+    [InlineData("setup.exe", 2048, "Copy of eBay Order Detail-Attachment format does not belong to .jpg, .gif, .png, or .pdf files.")]
+    [InlineData("order.jpg", 0, "Copy of eBay Order Detail- There is no content in the file.")]
+    [InlineData("order.jpg", 10485761, "Copy of eBay Order Detail- Size of the file should be less than 10485760 bytes.")]
+    [InlineData("ORDER.PDF", 2048, null)]
+    public void Attachment_IsChecked(string pstrFile, long plngSize, string pstrMessage)
+    {
+        clsICF_FormBACKUP oForm = new clsICF_FormBACKUP { CliamFileUploadSize = plngSize, ClaimFile = pstrFile };
+
+        clsError oError = oForm.moListofclsError?.Single();
+        Assert.Equal(pstrMessage != null, oForm.FailedValidate);
+        Assert.Equal(pstrMessage == null ? null : "Copy of eBay Order Detail", oError?.FieldName);
+        Assert.Equal(pstrMessage, oError?.ErrorMessage);
+        Assert.Equal(pstrMessage == null ? pstrFile : null, oForm.ClaimFile);
+    }
+
+    [Theory]
+    [InlineData("0", "Claim Amount-This should be more than 0.")]
+    [InlineData("12.345", "Claim Amount" + OverRange)]
+    public void ClaimAmount_IsRejected(string pstrValue, string pstrMessage)
+    {
+        clsICF_FormBACKUP oForm = new clsICF_FormBACKUP { StringClaimAmount = pstrValue };
+
+        clsError oError = Assert.Single(oForm.moListofclsError);
+        Assert.Equal(4, oError.RowNumber);
+        Assert.Equal("Claim Amount", oError.FieldName);
+        Assert.Equal(pstrMessage, oError.ErrorMessage);
+        Assert.True(oForm.FailedValidate);
+    }
+
+    [Fact]
+    public void InvalidEmail_IsRejected()
+    {
+        clsICF_FormBACKUP oForm = new clsICF_FormBACKUP { Email = "seller.example.com" };
+
+        clsError oError = Assert.Single(oForm.moListofclsError);
+        Assert.Equal("Your Paypal Address", oError.FieldName);
+        Assert.Equal("Your Paypal Address-Invalid Email", oError.ErrorMessage);
+        Assert.Null(oForm.Email);
+    }
+
     [Fact]
     public void WebClaimForm_GivesRequiredMessagesAndSetterRows()
     {

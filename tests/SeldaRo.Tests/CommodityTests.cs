@@ -18,4 +18,17 @@ public class CommodityTests
         Assert.Equal(10.50m, oCommodity.ItemValue);
         Assert.Equal(21.00m, oCommodity.TotalValue);
     }
+
+    [Theory]
+    [InlineData("two", "10.50", "ItemQuantity")]
+    [InlineData("2", "1.234", "ItemPrice")]
+    public void BadNumber_IsRejected(string pstrQuantity, string pstrPrice, string pstrFieldName)
+    {
+        clsCommodity oCommodity = new clsCommodity(1, "1Z999", "item-123", "Lamp", "", pstrQuantity, pstrPrice, "21.00");
+
+        clsError oError = Assert.Single(oCommodity.moListofclsError);
+        Assert.Equal(pstrFieldName, oError.FieldName);
+        Assert.Equal(pstrFieldName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.", oError.ErrorMessage);
+        Assert.False(oCommodity.PassValidate);
+    }
 }

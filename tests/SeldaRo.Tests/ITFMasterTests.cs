@@ -29,4 +29,20 @@ public class ITFMasterTests
         Assert.Equal(40.00m, oMaster.VoidInsuredAmount);
         Assert.Equal(120.00m, oMaster.VoidPackageValue);
     }
+
+    [Fact]
+    public void CalculateTotal_SkipsOtherPackagesAndRowsNotInserted()
+    {
+        clsITFMaster oMaster = new clsITFMaster(DateTime.Today) { PackageMasterID = 7 };
+        oMaster.ListofITF.Add(StoredITF(7, "POLICY", "100.00"));
+        oMaster.ListofITF.Add(StoredITF(8, "POLICY", "50.00"));
+        oMaster.ListofITF.Add(StoredITF(7, "VOID", "40.00", false));
+
+        oMaster.CalculateTotal();
+
+        Assert.Equal(1, oMaster.PolicyCount);
+        Assert.Equal(100.00m, oMaster.PolicyInsuredAmount);
+        Assert.Equal(0, oMaster.VoidCount);
+        Assert.Equal(0m, oMaster.VoidInsuredAmount);
+    }
 }

@@ -69,4 +69,54 @@ public class ITFTests
         Assert.True(oITF.WarningShown);
         Assert.Equal(2.59m, oITF.RetailPremiumDue);
     }
+
+    [Fact]
+    public void RetailPremiumDue_OtherThanTotal_GivesFieldWarning()
+    {
+        clsITF oITF = NewITF();
+        oITF.CASurplusLinesTaxDue = 0.08m;
+        oITF.CAStampingFeeDue = 0.01m;
+        oITF.RetailPremiumDue = 3.00m;
+
+        clsError oError = Assert.Single(oITF.moListofclsError);
+        Assert.Equal(clsErrorBase.MessageTypeSource.FieldWarning, oError.MessageSource);
+        Assert.Equal("RetailPremium-RetailPremium value does not match in PremiumRates table.", oError.ErrorMessage);
+        Assert.Equal(0m, oITF.RetailPremiumDue);
+        Assert.False(oITF.PassValidate);
+    }
+
+    [Theory]
+    [InlineData(TransactionID, "", "TransactionID", "TransactionID-Required value is missing.")]
+    [InlineData(ShipFromState, "CAL", "ShipFromState", "ShipFromState" + OverRange)]
+    [InlineData(TransactionTime, "2024/09/17 10:00", "TransactionTime", "TransactionTime" + OverRange)]
+    [InlineData(Offset, "ab", "GMTTransactionTime", "GMTTransactionTime-Required value is missing.")]
+    [InlineData(InsuredAmount, "0", "InsuredAmount", "InsuredAmount-The value in the field should be more than 0.")]
+    [InlineData(InsuredAmount, "1.234", "InsuredAmount", "InsuredAmount" + OverRange)]
+    [InlineData(WarningShown, "maybe", "WarningShown", "WarningShown-Value should be True (YEs) or False (No).")]
+    public void BadField_IsRejected(int pintField, string pstrValue, string pstrFieldName, string pstrMessage)
+    {
+        clsITF oITF = NewITF((pintField, pstrValue));
+
+        clsError oError = Assert.Single(oITF.moListofclsError);
+        Assert.Equal(pstrFieldName, oError.FieldName);
+        Assert.Equal(pstrMessage, oError.ErrorMessage);
+        Assert.False(oITF.PassValidate);
+    }
+
+    [Theory]
+    [InlineData(MiddleName, "", "2024-09-17 15:00:00", true)]
+    [InlineData(TransactionTime, "09-17-2024 10:00:00", "2024-09-17 15:00:00", true)]
+    [InlineData(TransactionTime, "2024-09-17 10:00:00.123456", "2024-09-17 15:00:00", true)]
+    [InlineData(Offset, "+0530", "2024-09-17 04:30:00", true)]
+    [InlineData(WarningShown, "NO", "2024-09-17 15:00:00", false)]
+    [InlineData(WarningShown, "true", "2024-09-17 15:00:00", true)]
+    public void AcceptedField_Passes(int pintField, string pstrValue, string pstrGMTTime, bool pboolWarningShown)
+    {
+        clsITF oITF = NewITF((pintField, pstrValue));
+
+        Assert.True(oITF.PassValidate);
+        Assert.Null(oITF.moListofclsError);
+        Assert.Equal(DateTime.Parse(pstrGMTTime), oITF.GMTTransactionTime);
+        Assert.Equal(pboolWarningShown, oITF.WarningShown);
+    }
 }

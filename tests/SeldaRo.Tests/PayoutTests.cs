@@ -14,4 +14,13 @@ public class PayoutTests
         Assert.True(oBank.PassValidate);
         Assert.Equal("Thank you for insuring. Reference Claim ID:CLM-2", oBank.NotetoRecipient);
     }
+
+    [Fact]
+    public void NullEmail_FailsWithoutThrowing()
+    {
+        clsClaimtoPayPal oPayPal = new clsClaimtoPayPal("CLM-1", 5, null, null, 45.50m, 1, "PIP", 9);
+
+        Assert.False(oPayPal.PassValidate);
+        Assert.Null(oPayPal.EmailAddress);
+    }
 }
