@@ -32,6 +32,7 @@ public class ClaimFileTests
         Assert.Equal(new DateTime(2024, 9, 10, 8, 0, 0), oClaim.ShipDate);
         Assert.Equal("-0500", oClaim.ShipDateGMTOffSet);
         Assert.Equal(45.50m, oClaim.ClaimAmount);
+        Assert.Equal(45.50m, ITFTests.InCulture("de-DE", () => NewClaim()).ClaimAmount);
     }
 
     [Fact]

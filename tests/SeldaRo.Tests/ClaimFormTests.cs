@@ -31,6 +31,7 @@ public class ClaimFormTests
         Assert.Equal("message.pdf", oForm.VerifiedFile);
         Assert.Equal(45.50m, oForm.ClaimAmount);
         Assert.Equal("Bob", oForm.BuyerFirstName);
+        Assert.Equal(45.50m, ITFTests.InCulture("de-DE", () => new clsICF_FormBACKUP { StringClaimAmount = "45.50" }).ClaimAmount);
     }
 
     [Fact]

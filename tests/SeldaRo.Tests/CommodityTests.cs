@@ -31,4 +31,25 @@ public class CommodityTests
         Assert.Equal(pstrFieldName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.", oError.ErrorMessage);
         Assert.False(oCommodity.PassValidate);
     }
+
+    [Theory]
+    [InlineData(null, "21.00", "ItemPrice")]
+    [InlineData("10.50", null, "ItemTotalValue")]
+    public void MissingValue_IsRejected(string pstrPrice, string pstrTotal, string pstrFieldName)
+    {
+        clsCommodity oCommodity = new clsCommodity(1, "1Z999", "item-123", "Lamp", "", "2", pstrPrice, pstrTotal);
+
+        clsError oError = Assert.Single(oCommodity.moListofclsError);
+        Assert.Equal(pstrFieldName + "-Required value is missing.", oError.ErrorMessage);
+        Assert.False(oCommodity.PassValidate);
+    }
+
+    [Fact]
+    public void CommodityRow_ReadsDotDecimalsUnderCommaCulture()
+    {
+        clsCommodity oCommodity = ITFTests.InCulture("de-DE", () => new clsCommodity(1, "1Z999", "item-123", "Lamp", "", "2", "10.50", "21.00"));
+
+        Assert.Equal(10.50m, oCommodity.ItemValue);
+        Assert.Equal(21.00m, oCommodity.TotalValue);
+    }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using PIPShared.Error;
 using SeldaRo;
 using Xunit;
@@ -19,6 +20,15 @@ public class ITFTests
             a[16], a[17], a[18], a[19], a[20], new clsCommodities(a[1]));
     }
 
+    // Runs pfnMake with pstrCulture as the current culture
+    internal static T InCulture<T>(string pstrCulture, Func<T> pfnMake)
+    {
+        CultureInfo oCulture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo(pstrCulture);
+        try { return pfnMake(); }
+        finally { CultureInfo.CurrentCulture = oCulture; }
+    }
+
     [Fact]
     public void PolicyRow_PassesAndGivesGMTTime()
     {
@@ -33,6 +43,18 @@ public class ITFTests
         Assert.Equal(0.08m, oITF.CASurplusLinesTax);
         Assert.Equal(0.01m, oITF.CAStampingFee);
         Assert.True(oITF.WarningShown);
+    }
+
+    [Fact]
+    public void PolicyRow_ReadsDotDecimalsUnderCommaCulture()
+    {
+        clsITF oITF = InCulture("de-DE", () => NewITF());
+
+        Assert.Equal(100.00m, oITF.InsuredAmount);
+        Assert.Equal(120.00m, oITF.PackageValue);
+        Assert.Equal(2.50m, oITF.InsuranceCost);
+        Assert.Equal(0.08m, oITF.CASurplusLinesTax);
+        Assert.Equal(0.01m, oITF.CAStampingFee);
     }
 
     [Theory]
@@ -90,6 +112,8 @@ public class ITFTests
     [InlineData(ShipFromState, "CAL", "ShipFromState", "ShipFromState" + OverRange)]
     [InlineData(TransactionTime, "2024/09/17 10:00", "TransactionTime", "TransactionTime" + OverRange)]
     [InlineData(Offset, "ab", "GMTTransactionTime", "GMTTransactionTime-Required value is missing.")]
+    [InlineData(InsuredAmount, null, "InsuredAmount", "InsuredAmount-Required value is missing.")]
+    [InlineData(TransactionCode, "", "TransactionCode", "TransactionCode-Required value is missing.")]
     [InlineData(InsuredAmount, "0", "InsuredAmount", "InsuredAmount-The value in the field should be more than 0.")]
     [InlineData(InsuredAmount, "1.234", "InsuredAmount", "InsuredAmount" + OverRange)]
     [InlineData(WarningShown, "maybe", "WarningShown", "WarningShown-Value should be True (YEs) or False (No).")]

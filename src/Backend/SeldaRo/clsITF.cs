@@ -3,6 +3,7 @@ using PIPShared.Shared;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using static System.DateTime;
 using static PIPShared.Error.clsErrorBase;
 using static PIPShared.Shared.clsCommonValidate;
@@ -696,7 +697,7 @@ namespace SeldaRo
                 this.TransactionID = pstrTransactionID;
                 this.TrackingNumber = pstrTrackingNumber;
                 this.TransactionCode = pstrTransactionCode;
-                if (this.TransactionCode.ToUpper().Trim() == "POLICY")
+                if (this.TransactionCode?.ToUpper().Trim() == "POLICY")
                 {
                     this.StringTransactionTime = pstrTransactionTime;
                     this.TransactionTimeOffset = pstrTransactionTimeOffset;
@@ -954,7 +955,7 @@ namespace SeldaRo
                     m_strPackageValue = value;
                     if (m_strPackageValue != "")
                     {
-                        if (!decimal.TryParse(m_strPackageValue, out decTemp))
+                        if (!decimal.TryParse(m_strPackageValue, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp))
                         {
                             boolPassValidate = false;
                             strMessage = strPropName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.";
@@ -1017,11 +1018,11 @@ namespace SeldaRo
                 try
                 {
                     m_strInsuredAmount = value;
-                    if (m_strInsuredAmount != "")
+                    if (!string.IsNullOrEmpty(m_strInsuredAmount))
                     {
                         if (re.IsMatch(m_strInsuredAmount))
                         {
-                            boolValue = decimal.TryParse(m_strInsuredAmount, out decTemp);
+                            boolValue = decimal.TryParse(m_strInsuredAmount, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp);
                         }
                         else
                         {
@@ -1097,11 +1098,11 @@ namespace SeldaRo
                 try
                 {
                     m_strRetailPremium = value;
-                    if (m_strRetailPremium != "")
+                    if (!string.IsNullOrEmpty(m_strRetailPremium))
                     {
                         if (re.IsMatch(m_strRetailPremium))
                         {
-                            boolValue = decimal.TryParse(m_strRetailPremium, out decTemp);
+                            boolValue = decimal.TryParse(m_strRetailPremium, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp);
                         }
                         else
                         {
@@ -1170,11 +1171,11 @@ namespace SeldaRo
                 try
                 {
                     m_strTaxOnRetailCommission = value;
-                    if (m_strTaxOnRetailCommission != "")
+                    if (!string.IsNullOrEmpty(m_strTaxOnRetailCommission))
                     {
                         if (re.IsMatch(m_strTaxOnRetailCommission))
                         {
-                            boolValue = decimal.TryParse(m_strTaxOnRetailCommission, out decTemp);
+                            boolValue = decimal.TryParse(m_strTaxOnRetailCommission, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp);
                         }
                         else
                         {
@@ -1243,11 +1244,11 @@ namespace SeldaRo
                 try
                 {
                     m_strTaxOnInsuranceProvisioning = value;
-                    if (m_strTaxOnInsuranceProvisioning != "")
+                    if (!string.IsNullOrEmpty(m_strTaxOnInsuranceProvisioning))
                     {
                         if (re.IsMatch(m_strTaxOnInsuranceProvisioning))
                         {
-                            boolValue = decimal.TryParse(m_strTaxOnInsuranceProvisioning, out decTemp);
+                            boolValue = decimal.TryParse(m_strTaxOnInsuranceProvisioning, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp);
                         }
                         else
                         {
@@ -1320,7 +1321,7 @@ namespace SeldaRo
                     m_strInsuranceCost = value;
                     if (m_strInsuranceCost != "")
                     {
-                        if (!decimal.TryParse(m_strInsuranceCost, out decTemp))
+                        if (!decimal.TryParse(m_strInsuranceCost, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp))
                         {
                             boolPassValidate = false;
                             strMessage = strPropName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.";
@@ -1381,7 +1382,7 @@ namespace SeldaRo
                     m_strCASurplusLinesTax = value;
                     if (m_strCASurplusLinesTax != "")
                     {
-                        if (!decimal.TryParse(m_strCASurplusLinesTax, out decTemp))
+                        if (!decimal.TryParse(m_strCASurplusLinesTax, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp))
                         {
                             boolPassValidate = false;
                             strMessage = strPropName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.";
@@ -1439,7 +1440,7 @@ namespace SeldaRo
                     m_strCAStampingFee = value;
                     if (m_strCAStampingFee != "")
                     {
-                        if (!decimal.TryParse(m_strCAStampingFee, out decTemp))
+                        if (!decimal.TryParse(m_strCAStampingFee, NumberStyles.Number, CultureInfo.InvariantCulture, out decTemp))
                         {
                             boolPassValidate = false;
                             strMessage = strPropName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.";

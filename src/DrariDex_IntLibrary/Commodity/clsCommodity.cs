@@ -4,6 +4,7 @@ using System.ComponentModel.Design;
 using System.Reflection;
 using PIPShared.Error;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using PIPShared.Shared;
 
 namespace SeldaRo
@@ -100,13 +101,13 @@ namespace SeldaRo
                 {
                     m_strItemValue = value;
 
-                    if (m_strItemValue != "")
+                    if (!string.IsNullOrEmpty(m_strItemValue))
                     {
                         //This is string validation for decimal. We do not allow any special characters except for decimal point. 
                         if (rx.IsMatch(m_strItemValue))
                         {
                             //this value will be true when the input string contains only numbers with optional decimals upto 2 
-                            parsedSuccessfully = Decimal.TryParse(m_strItemValue, out itemPrice);
+                            parsedSuccessfully = Decimal.TryParse(m_strItemValue, NumberStyles.Number, CultureInfo.InvariantCulture, out itemPrice);
 
                         }
                         else
@@ -165,13 +166,13 @@ namespace SeldaRo
                 {
                     m_strTotalValue = value;
 
-                    if (m_strTotalValue != "")
+                    if (!string.IsNullOrEmpty(m_strTotalValue))
                     {
                         //This is string validation for decimal. We do not allow any special characters except for decimal point. 
                         if (rx.IsMatch(m_strTotalValue))
                         {
                             //this value will be true when the input string contains only numbers with optional decimals upto 2 
-                            parsedSuccessfully = Decimal.TryParse(m_strTotalValue, out itemPrice);
+                            parsedSuccessfully = Decimal.TryParse(m_strTotalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out itemPrice);
 
                         }
                         else

@@ -322,6 +322,8 @@ namespace SeldaRo
             }
             catch (Exception ex)
             {
+                m_boolPassValidate = false;
+                moclsErrorProcess.ErrorBuilder(ref this.moListofclsError, clsErrorBase.MessageTypeSource.Exception, ex.Message, MethodBase.GetCurrentMethod().ToString(), "TransactionTime");
             }
         }
 

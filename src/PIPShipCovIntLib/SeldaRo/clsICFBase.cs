@@ -5,6 +5,7 @@ using System.Reflection;
 using PIPShared.Error;
 using PIPShared.Shared;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using static PIPShared.Error.clsErrorProcess;
 using static PIPShared.Error.clsErrorBase;
 
@@ -920,7 +921,7 @@ namespace SeldaRo
 
                     if (mstrClaimAmount != string.Empty)
                     {
-                        if (decimal.TryParse(mstrClaimAmount, out decClaimAmount) == false)
+                        if (decimal.TryParse(mstrClaimAmount, NumberStyles.Number, CultureInfo.InvariantCulture, out decClaimAmount) == false)
                         {
                             blnFlag = false;
                             strMessage = cstrFieldName + "-" + clsCommonValidate.GetValidateMessage(1001); ;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using PIPShared;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using PIPShared.Shared;
 using PIPShared.Error;
 using System.ComponentModel.DataAnnotations;
@@ -232,7 +233,7 @@ namespace SeldaRo
                     if (m_strClaimAmount != "")
                     {
                         if (rgTwoDecimalPlaceNumber.IsMatch(m_strClaimAmount))
-                            boolValueConverted = decimal.TryParse(m_strClaimAmount, out decClaimAmountChecked);
+                            boolValueConverted = decimal.TryParse(m_strClaimAmount, NumberStyles.Number, CultureInfo.InvariantCulture, out decClaimAmountChecked);
                         else
                             boolValueConverted = false;
                         if (boolValueConverted == false)
