@@ -180,7 +180,7 @@ namespace SeldaRo
                 decimal decWorkingVal = Decimal.Zero;
                 string strPropName = "RetailPremium";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     if (m_decCASurplusLinesTaxDue != decimal.Zero &&
@@ -414,7 +414,7 @@ namespace SeldaRo
                 string strPropName = "SequenceID";
                 bool boolPassValidate = true;
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -483,7 +483,7 @@ namespace SeldaRo
             {
                 string strPropName = "TransactionOffset";                
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 5;
                 try
                 {
@@ -513,7 +513,7 @@ namespace SeldaRo
             {
                 string strPropName = "CAGMTOffset";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 5;
                 try
                 {
@@ -547,7 +547,7 @@ namespace SeldaRo
                 var reFormat3 = new Regex(@"^\d{4}-\d{2}-\d{2}\s\d{2}:\d{2}:\d{2}\.\d{6}$");
                 string strMessage = null;
                 string strTemp;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     strTemp = value == null ? "" : value;
@@ -598,7 +598,7 @@ namespace SeldaRo
                 bool boolPassValidate = true;
                 string strMessage = null;
                 string strTemp = value == null ? "" : value;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     if (strTemp != "")
@@ -638,7 +638,7 @@ namespace SeldaRo
                 bool boolPassValidate = true;
                 string strMessage = null;
                 string strTemp = value == null ? "" : value;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     if (strTemp != "")
@@ -857,7 +857,7 @@ namespace SeldaRo
                 string strPropName = "WarningShown";
                 bool boolPassValidate = true;
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 string strTemp;
                 string strValueConvert = null;
@@ -910,7 +910,7 @@ namespace SeldaRo
             {
                 string strPropName = "TransactionID";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -949,7 +949,7 @@ namespace SeldaRo
                 bool boolPassValidate = true;
                 string strMessage = null;
                 decimal decTemp = 0;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strPackageValue = value;
@@ -1014,7 +1014,7 @@ namespace SeldaRo
                 string strMessage = null;
                 decimal decTemp = 0;
                 bool boolValue = false;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strInsuredAmount = value;
@@ -1094,7 +1094,7 @@ namespace SeldaRo
                 string strMessage = null;
                 decimal decTemp = 0;
                 bool boolValue = false;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strRetailPremium = value;
@@ -1167,7 +1167,7 @@ namespace SeldaRo
                 string strMessage = null;
                 decimal decTemp = 0;
                 bool boolValue = false;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strTaxOnRetailCommission = value;
@@ -1240,7 +1240,7 @@ namespace SeldaRo
                 string strMessage = null;
                 decimal decTemp = 0;
                 bool boolValue = false;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strTaxOnInsuranceProvisioning = value;
@@ -1315,7 +1315,7 @@ namespace SeldaRo
                 bool boolPassValidate = true;
                 string strMessage = null;
                 decimal decTemp = 0;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strInsuranceCost = value;
@@ -1376,7 +1376,7 @@ namespace SeldaRo
                 bool boolPassValidate = true;
                 string strMessage = null;
                 decimal decTemp = 0;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strCASurplusLinesTax = value;
@@ -1434,7 +1434,7 @@ namespace SeldaRo
                 bool boolPassValidate = true;
                 string strMessage = null;
                 decimal decTemp = 0;                
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 try
                 {
                     m_strCAStampingFee = value;
@@ -1491,7 +1491,7 @@ namespace SeldaRo
             {
                 string strPropName = "FirstName";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -1527,14 +1527,14 @@ namespace SeldaRo
             {
                 string strPropName = "MiddleName";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
                     string strTemp = value == null ? "" : value;
 
                     if (!clsCommonValidate.CheckStringValue
-                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, 0))
+                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, clsErrorBase.enErrorCode.NotError))
                     {
                         m_boolPassValidate = false;
                         moclsErrorProcess.ErrorBuilder(ref moListofclsError, MessageTypeSource.RecordReject, strMessage, System.Reflection.MethodBase.GetCurrentMethod().ToString(), strPropName, enErrorCode, PrimaryKey, m_strSequenceID);
@@ -1562,14 +1562,14 @@ namespace SeldaRo
             {
                 string strPropName = "LastName";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
                     string strTemp = value == null ? "" : value;
 
                     if (!clsCommonValidate.CheckStringValue
-                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, 0))
+                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, clsErrorBase.enErrorCode.NotError))
                     {
                         m_boolPassValidate = false;
                         moclsErrorProcess.ErrorBuilder(ref moListofclsError, MessageTypeSource.RecordReject, strMessage, System.Reflection.MethodBase.GetCurrentMethod().ToString(), strPropName, enErrorCode, PrimaryKey, m_strSequenceID);
@@ -1597,14 +1597,14 @@ namespace SeldaRo
             {
                 string strPropName = "Company";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
                     string strTemp = value == null ? "" : value;
 
                     if (!clsCommonValidate.CheckStringValue
-                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, 0))
+                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, clsErrorBase.enErrorCode.NotError))
                     {
                         m_boolPassValidate = false;
                         moclsErrorProcess.ErrorBuilder(ref moListofclsError, MessageTypeSource.RecordReject, strMessage, System.Reflection.MethodBase.GetCurrentMethod().ToString(), strPropName, enErrorCode, PrimaryKey, m_strSequenceID);
@@ -1632,7 +1632,7 @@ namespace SeldaRo
             {
                 string strPropName = "ShipFromState";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 2;
                 try
                 {
@@ -1669,7 +1669,7 @@ namespace SeldaRo
             {
                 string strPropName = "ShipToCountry";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 2;
                 try
                 {
@@ -1706,7 +1706,7 @@ namespace SeldaRo
             {
                 string strPropName = "TrackingNumber";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -1741,7 +1741,7 @@ namespace SeldaRo
             {
                 string strPropName = "CarrierCode";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -1776,7 +1776,7 @@ namespace SeldaRo
             {
                 string strPropName = "TransactionCode";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -1807,7 +1807,7 @@ namespace SeldaRo
             {
                 string strPropName = "CustomerID";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
@@ -1846,14 +1846,14 @@ namespace SeldaRo
             {
                 string strPropName = "AccountID";
                 string strMessage = null;
-                clsErrorBase.enErrorCode enErrorCode = 0;
+                clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NotError;
                 int iMaxLength = 100;
                 try
                 {
                     string strTemp = value == null ? "" : value;
 
                     if (!clsCommonValidate.CheckStringValue
-                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, 0))
+                                        (strPropName, strTemp, strTemp.Length, iMaxLength, ref strMessage, clsErrorBase.enErrorCode.NotError))
                     {
                         m_boolPassValidate = false;
                         moclsErrorProcess.ErrorBuilder(ref moListofclsError, MessageTypeSource.RecordReject, strMessage, System.Reflection.MethodBase.GetCurrentMethod().ToString(), strPropName, enErrorCode, PrimaryKey, m_strSequenceID);
