@@ -403,7 +403,7 @@ namespace SeldaRo
                         lstrValue = value;
                     }
 
-                    int lintRow = 5;
+                    int lintRow = (int)Field.ClaimCode;
 
 
                     if (!clsCommonValidate.CheckStringRequired(pstrFieldName, lstrValue, lstrValue.Length, lintMaxChar, ref pstrError))
@@ -456,7 +456,7 @@ namespace SeldaRo
                         lstrValue = value;
                     }
 
-                    int lintRow = 0;
+                    int lintRow = (int)Field.YourCustomerID;
 
 
                     if (!clsCommonValidate.CheckStringRequired(pstrFieldName, lstrValue, lstrValue.Length, lintMaxChar, ref pstrError))
@@ -540,7 +540,7 @@ namespace SeldaRo
                         lstrValue = value;
                     }
 
-                    int lintRow = 3;
+                    int lintRow = (int)Field.TrackingNumber;
 
 
                     if (!clsCommonValidate.CheckStringRequired(pstrFieldName, lstrValue, lstrValue.Length, lintMaxChar, ref pstrError))
@@ -597,7 +597,7 @@ namespace SeldaRo
                         lstrValue = value.Trim();
                     }
 
-                    int lintRow = 6;
+                    int lintRow = (int)Field.BuyerFirstName;
 
 
                     if (!clsCommonValidate.CheckStringRequired(pstrFieldName, lstrValue, lstrValue.Length, lintMaxChar, ref pstrError))
@@ -652,7 +652,7 @@ namespace SeldaRo
                         lstrValue = value.Trim();
                     }
 
-                    int lintRow = 7;
+                    int lintRow = (int)Field.BuyerLastName;
 
 
                     if (!clsCommonValidate.CheckStringRequired(pstrFieldName, lstrValue, lstrValue.Length, lintMaxChar, ref pstrError))
@@ -708,7 +708,7 @@ namespace SeldaRo
                         lstrValue = value.Trim();
                     }
 
-                    int lintRow = 10;
+                    int lintRow = (int)Field.SellerFullName;
 
 
                     if (!clsCommonValidate.CheckStringRequired(pstrFieldName, lstrValue, lstrValue.Length, lintMaxChar, ref pstrError))

@@ -67,7 +67,7 @@ namespace SeldaRo
                 string strErrorDescription = null;
                 clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NoError;
                 const int iMaximumLength = 100;
-                int iErrorCode = 000;
+                int iRow = 0;
                 string strValue;
                 bool boolRequired = true;
                 try
@@ -76,18 +76,18 @@ namespace SeldaRo
                         strValue = string.Empty;
                     else
                         strValue = value.ToString();
-                    iErrorCode = 8;
+                    iRow = (int)Field.ClaimFile;
                     if (!clsCommonValidate.CheckStringRequired(strClaimFile, strValue, strValue.Length, iMaximumLength, ref strErrorDescription, boolRequired))
                     {
                         strErrorDescription = strClaimFile + "-Please Choose the file.";
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strClaimFile,
                                              enErrorCode, null, null);
                     }
                     else
                     {
-                        if (CheckFileExtension(strValue, iErrorCode, strClaimFile, CliamFileUploadSize))
+                        if (CheckFileExtension(strValue, iRow, strClaimFile, CliamFileUploadSize))
                         {
                             m_strClaimFile = value;
                         }
@@ -113,7 +113,7 @@ namespace SeldaRo
                 string strErrorDescription = null;
                 clsErrorBase.enErrorCode enErrorCode = clsErrorBase.enErrorCode.NoError;
                 const int iMaximumLength = 100;
-                int iErrorCode = 000;
+                int iRow = 0;
                 string strValue;
                 bool boolRequired = true;
                 try
@@ -122,18 +122,18 @@ namespace SeldaRo
                         strValue = string.Empty;
                     else
                         strValue = value.ToString();
-                    iErrorCode = 9;
+                    iRow = (int)Field.VerifiedFile;
                     if (!clsCommonValidate.CheckStringRequired(strVerified, strValue, strValue.Length, iMaximumLength, ref strErrorDescription, boolRequired))
                     {
                         m_boolFailedValidate = true;
                         strErrorDescription = strVerified + "-Please Choose the file.";
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strVerified,
                                              enErrorCode, null, null);
                     }
                     else
                     {
-                        if (CheckFileExtension(strValue, iErrorCode, strVerified, VerificationFileUploadSize))
+                        if (CheckFileExtension(strValue, iRow, strVerified, VerificationFileUploadSize))
                         {
                             m_strVerifiedFile = value;
                         }
@@ -186,13 +186,13 @@ namespace SeldaRo
                     {
                         strValue = value;
                     }
-                    int iErrorCode = 5;
+                    int iRow = (int)Field.ClaimCode;
                     // Start validation on ClaimCode
                     if (!clsCommonValidate.CheckStringRequired(strClaimCode, strValue, strValue.Length, iMaximumLength, ref strErrorDescription))
                     {
                         // String value is invalid, Report that to moclsError instance
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strClaimCode,
                                              enErrorCode, null, null);
                     }
@@ -218,7 +218,7 @@ namespace SeldaRo
                 decimal decClaimAmountChecked = 0.0m;
                 bool boolValueConverted = false;
                 bool boolShouldSuccess = true;
-                int iErrorCode = 0;
+                int iRow = 0;
                 try
                 {
                     strClaimAmount = "Claim Amount";
@@ -227,7 +227,7 @@ namespace SeldaRo
                         value = "";
                     }
 
-                    iErrorCode = 4;
+                    iRow = (int)Field.ClaimAmount;
                     m_strClaimAmount = value.ToString();
 
                     if (m_strClaimAmount != "")
@@ -261,7 +261,7 @@ namespace SeldaRo
                     if (!boolShouldSuccess)
                     {
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                        strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strClaimAmount,
                                        clsErrorBase.enErrorCode.NoError, null, null);
                     }
@@ -299,13 +299,13 @@ namespace SeldaRo
                     {
                         strValue = value;
                     }
-                    int iErrorCode = 0;
+                    int iRow = (int)Field.YourCustomerID;
                     // Start validation on the CustomerID entered
                     if (!clsCommonValidate.CheckStringRequired(strCustomerID, strValue, strValue.Length, iMaximumLength, ref strErrorDescription))
                     {
                         // String value is invalid, Report that to moclsError instance
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strCustomerID,
                                              enErrorCode, null, null);
                     }
@@ -343,7 +343,7 @@ namespace SeldaRo
                     {
                         strValue = value.Trim();
                     }
-                    int iErrorCode = 1;
+                    int iRow = (int)Field.YourEmail;
                     // Start validation on submitted Email
                     boolResult = clsCommonValidate.CheckStringRequired
                                                     (strEmail, strValue,
@@ -360,7 +360,7 @@ namespace SeldaRo
                         // Validation failure, set the flag to acknowledge that. 
                         m_boolFailedValidate = true;
                         // Kick it off to the moclsError for error processing.
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strEmail,
                                              enErrorCode, null, null);
                     }
@@ -398,7 +398,7 @@ namespace SeldaRo
                     {
                         strValue = value.Trim();
                     }
-                    int iErrorCode = 2;
+                    int iRow = (int)Field.YourEmailConfirmed;
                     // Start validation on submitted Email
                     boolResult = clsCommonValidate.CheckStringRequired
                                                     (strEmail, strValue,
@@ -416,7 +416,7 @@ namespace SeldaRo
                         // Validation failure, set the flag to acknowledge that. 
                         m_boolFailedValidate = true;
                         // Kick it off to the moclsError for error processing. 
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strEmail,
                                              enErrorCode, null, null);
                     }
@@ -453,13 +453,13 @@ namespace SeldaRo
                     {
                         strValue = value;
                     }
-                    int iErrorCode = 3;
+                    int iRow = (int)Field.TrackingNumber;
                     // Start validation on TrackingNumber
                     if (!clsCommonValidate.CheckStringRequired(strTN, strValue, strValue.Length, iMaximumLength, ref strErrorDescription))
                     {
                         // String value is invalid, Report that to moclsError instance
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strTN,
                                              enErrorCode, null, null);
                     }
@@ -497,11 +497,11 @@ namespace SeldaRo
                         strValue = value.Trim();
                     }
 
-                    int iErrorCode = 6;
+                    int iRow = (int)Field.BuyerFirstName;
                     if (!clsCommonValidate.CheckStringRequired(strBFN, strValue, strValue.Length, iMaximumLength, ref strErrorDescription))
                     {
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strBFN,
                                              enErrorCode, null, null);
                     }
@@ -538,11 +538,11 @@ namespace SeldaRo
                         strValue = value.Trim();
                     }
 
-                    int iErrorCode = 7;
+                    int iRow = (int)Field.BuyerLastName;
                     if (!clsCommonValidate.CheckStringRequired(strBLN, strValue, strValue.Length, iMaximumLength, ref strErrorDescription))
                     {
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strBLN,
                                              enErrorCode, null, null);
                     }
@@ -578,11 +578,11 @@ namespace SeldaRo
                     {
                         strValue = value.Trim();
                     }
-                    int iErrorCode = 10;
+                    int iRow = (int)Field.SellerFullName;
                     if (!clsCommonValidate.CheckStringRequired(strSFN, strValue, strValue.Length, iMaximumLength, ref strErrorDescription))
                     {
                         m_boolFailedValidate = true;
-                        moclsErrorProcess.ErrorBuilder(iErrorCode, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
+                        moclsErrorProcess.ErrorBuilder(iRow, ref moListofclsError, clsErrorBase.MessageTypeSource.General,
                                              strErrorDescription, MethodBase.GetCurrentMethod().ToString(), strSFN,
                                              enErrorCode, null, null);
                     }
