@@ -36,12 +36,12 @@ namespace SeldaRo
 
         #region constructors
 
-        public ClsICFeBayInternationalShipping(int pintFileReceivedID, int? pintProgramID, string pintSequnceID,  string pstrClaimID, string pstrClaimDate,
+        public ClsICFeBayInternationalShipping(int pintFileReceivedID, int? pintProgramID, string pstrSequenceID,  string pstrClaimID, string pstrClaimDate,
              string pstrTransactionID, string pstrAccountID, string pstrCustomerID, string pstrFirstName, string pstrMiddleName,
              string pstrLastName, string pstrCompany, string pstrStreet1, string pstrStreet2, string pstrCity, string pstrState,
              string pstrPostalCode, string pstrEmail, string pstrPaymentAccountID, string pstrPaymentMethod, string pstrTrackingNumber,
              string pstrClaimCode, string pstrSubmissionMethod, string pstrShipDate, string pstrClaimAmount, string pstrTransactionCode)
-            : base(pintFileReceivedID, pintProgramID, pintSequnceID, pstrClaimID, pstrClaimDate, pstrTransactionID,
+            : base(pintFileReceivedID, pintProgramID, pstrSequenceID, pstrClaimID, pstrClaimDate, pstrTransactionID,
              pstrAccountID, pstrCustomerID, pstrFirstName, pstrMiddleName, pstrLastName, pstrCompany, pstrStreet1, pstrStreet2,
              pstrCity, pstrState, pstrPostalCode, pstrEmail, pstrPaymentAccountID, pstrPaymentMethod, pstrTrackingNumber,
              pstrClaimCode, pstrSubmissionMethod, pstrShipDate, pstrClaimAmount, pstrTransactionCode)

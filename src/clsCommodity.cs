@@ -19,7 +19,7 @@ namespace SeldaRo
         bool m_boolPassValidate = true;
 
         const string gstrMessageforOverRange = "The value in the field is outside of defined length or range, incorrect data type or improper format.";
-        const string gstrMessageAllDataProvided = "Required value is missing.";
+        const string gstrMessageRequired = "Required value is missing.";
 
         int m_intSequenceID;
         string m_strURL;
@@ -127,7 +127,7 @@ namespace SeldaRo
                     else
                     {
                         blnvalidate = false;
-                        strMessage = strFieldName + "-" + gstrMessageAllDataProvided;
+                        strMessage = strFieldName + "-" + gstrMessageRequired;
                     }
 
                     if (!blnvalidate)
@@ -158,7 +158,7 @@ namespace SeldaRo
                 Regex rx = new Regex(@"^\d+(\.\d{1,2})?$");
                 bool blnvalidate = true;
                 string strMessage = null;
-                Decimal itemPrice = 0;
+                Decimal totalPrice = 0;
                 bool parsedSuccessfully = false;
                 clsErrorBase.enErrorCode enError = clsErrorBase.enErrorCode.NotError;
 
@@ -172,7 +172,7 @@ namespace SeldaRo
                         if (rx.IsMatch(m_strTotalValue))
                         {
                             //this value will be true when the input string contains only numbers with optional decimals upto 2 
-                            parsedSuccessfully = Decimal.TryParse(m_strTotalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out itemPrice);
+                            parsedSuccessfully = Decimal.TryParse(m_strTotalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out totalPrice);
 
                         }
                         else
@@ -186,13 +186,13 @@ namespace SeldaRo
                         }
                         else
                         {
-                            m_decTotalValue = itemPrice;
+                            m_decTotalValue = totalPrice;
                         }
                     }
                     else
                     {
                         blnvalidate = false;
-                        strMessage = strFieldName + "-" + gstrMessageAllDataProvided;
+                        strMessage = strFieldName + "-" + gstrMessageRequired;
                     }
 
                     if (!blnvalidate)

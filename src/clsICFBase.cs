@@ -20,7 +20,7 @@ namespace SeldaRo
 
         private String m_strSequenceID;
         private int m_intSequenceID;
-        private int m_intDefaultFileReciedID = 1001;
+        private int m_intDefaultFileReceivedID = 1001;
         bool mboolPassValidate = true;
         bool mboolDataInserted = false;
         private String mstrClaimID;
@@ -1029,7 +1029,7 @@ namespace SeldaRo
                 }
             }
         }
-        public clsICFBase(int pintFileReceivedID, int? pintProgramID, string pintSequnceID, string pstrClaimID, string pstrClaimDate, string pstrTransactionID
+        public clsICFBase(int pintFileReceivedID, int? pintProgramID, string pstrSequenceID, string pstrClaimID, string pstrClaimDate, string pstrTransactionID
        , string pstrAccountID, string pstrCustomerID, string pstrFirstName, string pstrMiddleName
        , string pstrLastName, string pstrCompany, string pstrStreet1, string pstrStreet2, string pstrCity
        , string pstrState, string pstrPostalCode, string pstrEmail, string pstrPaymentAccountID
@@ -1040,14 +1040,14 @@ namespace SeldaRo
             {
                 if (pintFileReceivedID == 0)
                 {
-                    mintFileReceivedID = m_intDefaultFileReciedID;
+                    mintFileReceivedID = m_intDefaultFileReceivedID;
                 }
                 else
                 {
                     mintFileReceivedID = pintFileReceivedID;
                 }
                 m_intProgramID = pintProgramID;
-                StringSequenceID = pintSequnceID;
+                StringSequenceID = pstrSequenceID;
                 ClaimID = pstrClaimID;
                 StringClaimDate = pstrClaimDate;
                 TransactionID = pstrTransactionID;

@@ -114,7 +114,7 @@ namespace SeldaRo
         private bool m_boolDataInserted;
 
         private string m_strTransactionTime;
-        private DateTime m_dtTrnasactionTime;
+        private DateTime m_dtTransactionTime;
         private bool m_boolTimeValid;
 
         private string m_strTransactionOffset;
@@ -557,7 +557,7 @@ namespace SeldaRo
                         strMessage = strPropName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.";
                         if (re.IsMatch(strTemp) || reFormat2.IsMatch(strTemp) || reFormat3.IsMatch(strTemp))
                         {
-                            if (!TryParse(m_strTransactionTime, out m_dtTrnasactionTime))
+                            if (!TryParse(m_strTransactionTime, out m_dtTransactionTime))
                                 boolPassValidate = false;
                         }
                         else
@@ -670,15 +670,15 @@ namespace SeldaRo
             }
         }
         /// <summary>
-        /// Trnasaction Time - public
+        /// Transaction Time - public
         /// </summary>
         public DateTime TransactionTime
 
         {
-            get { return m_dtTrnasactionTime; }
+            get { return m_dtTransactionTime; }
             set
             {
-                m_dtTrnasactionTime = value;
+                m_dtTransactionTime = value;
             }
 
         }
@@ -686,14 +686,14 @@ namespace SeldaRo
         /// <summary>
         /// Constructor, sets the SequenceID and related properties of this object - 1.0.0.14
         /// </summary>
-        public clsITF(string pintSequnceID, string pstrTransactionID, string pstrTransactionTime, string pstrTransactionTimeOffset, string pstrInsuredAmount, string pstrPackageValue, string pstrAccountID, string pstrCustomerID,
+        public clsITF(string pstrSequenceID, string pstrTransactionID, string pstrTransactionTime, string pstrTransactionTimeOffset, string pstrInsuredAmount, string pstrPackageValue, string pstrAccountID, string pstrCustomerID,
             string pstrFirstName, string pstrMiddleName, string pstrLastName, string pstrCompany, string pstrShipFromState,
             string pstrShipToCountry, string pstrTrackingNumber, string pstrCarrierCode, string pstrTransactionCode, string pstrInsuranceCost,
             string pstrWarningShown, string pstrCASurplusLinesTax, string pstrCAStampingFee, clsCommodities pListofCommodity)
         {
             try
             {
-                this.StringSequenceID = pintSequnceID;
+                this.StringSequenceID = pstrSequenceID;
                 this.TransactionID = pstrTransactionID;
                 this.TrackingNumber = pstrTrackingNumber;
                 this.TransactionCode = pstrTransactionCode;
@@ -711,7 +711,7 @@ namespace SeldaRo
                 }
                 if (m_boolTimeValid)
                 {
-                    this.StringGMTTransactionTime = clsUtility.StringGetGMTTime(m_dtTrnasactionTime, m_strTransactionOffset);
+                    this.StringGMTTransactionTime = clsUtility.StringGetGMTTime(m_dtTransactionTime, m_strTransactionOffset);
                 }
                 this.StringInsuredAmount = pstrInsuredAmount;
                 this.StringPackageValue = pstrPackageValue;
@@ -733,9 +733,9 @@ namespace SeldaRo
 
 
             }
-            catch (Exception SQLEX)
+            catch (Exception ex)
             {
-                throw SQLEX;
+                throw ex;
             }
         }
 
@@ -801,7 +801,7 @@ namespace SeldaRo
         /// <summary>
         /// Constructor, sets the all values-DrareVan SFTP Tab Deliminated - 1.0.1.0
         /// </summary>
-        public clsITF(string pstrTransactionID, DateTime pdtTransactionTime, string pstrTransactionTimeOffset, DateTime pdtGMTTransactionTime, string pstrCAGMTOffset, DateTime pstrCATTransactionTime, string pstrInsuredAmount, string pstrPackageValue,
+        public clsITF(string pstrTransactionID, DateTime pdtTransactionTime, string pstrTransactionTimeOffset, DateTime pdtGMTTransactionTime, string pstrCAGMTOffset, DateTime pdtCATransactionTime, string pstrInsuredAmount, string pstrPackageValue,
              string pstrCustomerID, string pstrFirstName, string pstrMiddleName, string pstrLastName, decimal pdecPremium, decimal pdecICP, decimal pdecCommision,
             decimal pdecTRIA, decimal pdecRetailPremiumDue, string pstrShipFromState, string pstrShipToCountry, string pstrTrackingNumber, string pstrCarrierCode,
             string pstrTransactionCode, string pstrWarningShown, decimal pdecCASurplusLinesTax, decimal pdecCASurplusLinesTaxDue,
@@ -811,11 +811,11 @@ namespace SeldaRo
             {
 
                 this.TransactionID = pstrTransactionID;
-                this.m_dtTrnasactionTime = pdtTransactionTime;
+                this.m_dtTransactionTime = pdtTransactionTime;
                 this.m_strTransactionOffset = pstrTransactionTimeOffset.Trim();
                 this.m_dtGMTTransactionTime = pdtGMTTransactionTime;
                 this.m_strCAGMTOffset = pstrCAGMTOffset;
-                this.m_dtCAGMTTransactionTime = pstrCATTransactionTime;
+                this.m_dtCAGMTTransactionTime = pdtCATransactionTime;
                 this.StringPackageValue = pstrPackageValue;
                 this.StringInsuredAmount = pstrInsuredAmount;         
                 this.CustomerID = pstrCustomerID;
@@ -839,9 +839,9 @@ namespace SeldaRo
                 this.m_decCAStampingFeeDue = pdecCAStampingFeeDue;
                 this.m_clsCommodities = pListofCommodity;
             }
-            catch (Exception SQLEX)
+            catch (Exception ex)
             {
-                throw SQLEX;
+                throw ex;
             }
         }
 

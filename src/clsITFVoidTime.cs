@@ -11,13 +11,13 @@ using System.Text.RegularExpressions;
 namespace SeldaRo
 {
     /// <summary>
-    /// The clsITFVoidTime class holds router interface file void transaction time properties.
+    /// The clsITFVoidTime class holds insurance transaction file void transaction time properties.
     /// </summary>
     public class clsITFVoidTime
     {
         public List<clsError> moListofclsError;
         private string m_strTransactionTime;
-        private DateTime m_dtTrnasactionTime;
+        private DateTime m_dtTransactionTime;
         private bool m_boolTimeValid;
         private string m_strGMTOffset;
         private string m_strCAGMTOffset;    // SDG2
@@ -43,7 +43,7 @@ namespace SeldaRo
         /// </value>
         public DateTime TransactionTime
         {
-            get { return this.m_dtTrnasactionTime; }
+            get { return this.m_dtTransactionTime; }
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace SeldaRo
                         strMessage = strFieldName + "-The value in the field is outside of defined length or range, incorrect data type or improper format.";
                         if (rxDateTime.IsMatch(inTransactionTime) | rxDateTime2.IsMatch(inTransactionTime))
                         {
-                            if (!System.DateTime.TryParse(this.m_strTransactionTime, out this.m_dtTrnasactionTime))
+                            if (!System.DateTime.TryParse(this.m_strTransactionTime, out this.m_dtTransactionTime))
                                 boolRules = false;
                         }
                         else
@@ -315,7 +315,7 @@ namespace SeldaRo
                 this.TransactionTimeOffset = pstrTransactionTimeOffset;
                 if (this.m_boolTimeValid)
                 {
-                    this.StringGMTTransactionTime = clsUtility.StringGetGMTTime(this.m_dtTrnasactionTime, this.m_strTransactionOffset);
+                    this.StringGMTTransactionTime = clsUtility.StringGetGMTTime(this.m_dtTransactionTime, this.m_strTransactionOffset);
                     this.CAGMTOffset = this.GetCAGMTOffset();
                     this.m_dtCAGMTTransactionDate = m_dtCAGMTTransactionTime.Date;
                 }
