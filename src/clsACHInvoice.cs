@@ -116,7 +116,7 @@ namespace SeldaRo
                 try
                 {
                     mdtDate = value;
-                    if (mstrProgramName.ToUpper().ToString() == "EBAYSEND")
+                    if (mstrProgramName.ToUpper() == "EBAYSEND")
                     {
                         mdtDate = mdtDate.AddDays(1d);
                     }

@@ -772,7 +772,7 @@ namespace SeldaRo
                     if (pintFileSize > gintMaxByteforFileUploaded)
                     {
                         blnChecked = false;
-                        strResult = pstrFieldName + "- Size of the file should be less than " + gintMaxByteforFileUploaded.ToString() + " bytes.";
+                        strResult = pstrFieldName + "- Size of the file should be less than " + gintMaxByteforFileUploaded + " bytes.";
 
                         moclsErrorProcess.ErrorBuilder(pintRow, ref moListofclsError,
                             PIPShared.Error.clsErrorBase.MessageTypeSource.Client, strResult, MethodInfo.GetCurrentMethod().ToString(),

@@ -75,7 +75,7 @@ namespace SeldaRo
                     if (value == null)
                         strValue = string.Empty;
                     else
-                        strValue = value.ToString();
+                        strValue = value;
                     iRow = (int)Field.ClaimFile;
                     if (!clsCommonValidate.CheckStringRequired(strClaimFile, strValue, strValue.Length, iMaximumLength, ref strErrorDescription, boolRequired))
                     {
@@ -121,7 +121,7 @@ namespace SeldaRo
                     if (value == null)
                         strValue = string.Empty;
                     else
-                        strValue = value.ToString();
+                        strValue = value;
                     iRow = (int)Field.VerifiedFile;
                     if (!clsCommonValidate.CheckStringRequired(strVerified, strValue, strValue.Length, iMaximumLength, ref strErrorDescription, boolRequired))
                     {
@@ -228,7 +228,7 @@ namespace SeldaRo
                     }
 
                     iRow = (int)Field.ClaimAmount;
-                    m_strClaimAmount = value.ToString();
+                    m_strClaimAmount = value;
 
                     if (m_strClaimAmount != "")
                     {
@@ -271,7 +271,7 @@ namespace SeldaRo
                     //Holds the exception description
                     moclsErrorProcess.ErrorBuilder(ref moListofclsError,
                                                     clsErrorBase.MessageTypeSource.Exception,
-                                                    exc.Message.ToString(),
+                                                    exc.Message,
                                                     MethodBase.GetCurrentMethod().ToString(),
                                                    strClaimAmount, clsErrorBase.enErrorCode.InvalidValue, null, null);
                 }

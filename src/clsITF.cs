@@ -741,7 +741,6 @@ namespace SeldaRo
 
         private string GetTransactionTime(DateTime pdtTime)
         {
-            DateTime dtTime;
             int iYear;
             int iMonth;
             int iDay;
@@ -757,14 +756,12 @@ namespace SeldaRo
             string strModifiedTime = null;
             try
             {
-                dtTime = pdtTime;
-
-                iYear = dtTime.Year;
-                iMonth = dtTime.Month;
-                iDay = dtTime.Day;
-                iHours = dtTime.Hour;
-                iMinutes = dtTime.Minute;
-                iSeconds = dtTime.Second;
+                iYear = pdtTime.Year;
+                iMonth = pdtTime.Month;
+                iDay = pdtTime.Day;
+                iHours = pdtTime.Hour;
+                iMinutes = pdtTime.Minute;
+                iSeconds = pdtTime.Second;
 
                 strYear = iYear.ToString("D4");
                 strMonth = iMonth.ToString("D2");
@@ -783,12 +780,10 @@ namespace SeldaRo
 
         private string GetGMTOffset(DateTime pdtTime)
         {
-            DateTime dtTime;
             string strOffset = null;
             try
             {
-                dtTime = pdtTime;
-                strOffset = System.TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time").GetUtcOffset(dtTime).ToString().Replace(":", "").Substring(0, 5);
+                strOffset = System.TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time").GetUtcOffset(pdtTime).ToString().Replace(":", "").Substring(0, 5);
 
             }
             catch (Exception)

@@ -477,7 +477,7 @@ namespace SeldaRo
             }
             catch (System.Exception ex)
             {
-                moclsErrorProcess.ErrorBuilder(ref this.moListofclsError, clsErrorBase.MessageTypeSource.SourceIsDefault, ex.Message.ToString(), MethodBase.GetCurrentMethod().ToString());
+                moclsErrorProcess.ErrorBuilder(ref this.moListofclsError, clsErrorBase.MessageTypeSource.SourceIsDefault, ex.Message, MethodBase.GetCurrentMethod().ToString());
             }
         }
         #endregion

@@ -8,15 +8,14 @@ namespace SeldaRo.ValidAttribute
     {
         public string GetErrorMessage()
         {
-            return $"Please provide valid email address.";
+            return "Please provide valid email address.";
 
         }
         protected override ValidationResult IsValid(object value, ValidationContext validationContext)
         {
             if (value == null || string.IsNullOrEmpty(value.ToString()))
             {
-                var result = new ValidationResult($"Please provide  email address.");
-                return result;
+                return new ValidationResult("Please provide  email address.");
             }
             string validevalue = value.ToString();
             try
@@ -25,16 +24,14 @@ namespace SeldaRo.ValidAttribute
 
                 if (!isValidEmail)
                 {
-                    var result = new ValidationResult(GetErrorMessage());
-                    return result;
+                    return new ValidationResult(GetErrorMessage());
                 }
                 return ValidationResult.Success;
 
             }
             catch (RegexMatchTimeoutException ex)
             {
-                var result = new ValidationResult(GetErrorMessage());
-                return result;
+                return new ValidationResult(GetErrorMessage());
             }
         }
     }
