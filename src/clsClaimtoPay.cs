@@ -16,7 +16,7 @@ namespace SeldaRo
         private int mintPBPartClaimID;
         private int? mintAdditionalClaimAmountID;
         private int? mintClaimPaymentsID;
-        private bool? mboolScuccess;
+        private bool? mboolSuccess;
         private int? mintStatusCodeID;
         private int? mintPayPalPaymentResendID;
         private string mstrPaypalBatchStatus;
@@ -149,8 +149,8 @@ namespace SeldaRo
         }
         public bool? Success
         {
-            get { return mboolScuccess; }
-            set { mboolScuccess = value; }
+            get { return mboolSuccess; }
+            set { mboolSuccess = value; }
         }
         public int PBPartClaimID
         {

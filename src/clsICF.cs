@@ -387,9 +387,9 @@ namespace SeldaRo
         /// <param name="pstrFileName"></param>
         /// <param name="pintRow"></param>
         /// <param name="pstrFieldName"></param>
-        /// <param name="pintFileSize"></param>
+        /// <param name="plongFileSize"></param>
         /// <returns></returns>
-        public bool CheckFileExtension(string pstrFileName, int pintRow, string pstrFieldName, long pintFileSize = 0)
+        public bool CheckFileExtension(string pstrFileName, int pintRow, string pstrFieldName, long plongFileSize = 0)
         {
             bool blnFormat = false; string strMessage = null; string strUploadFileExtension = null;
             //Check the attachment file extension
@@ -413,7 +413,7 @@ namespace SeldaRo
                             clsErrorBase.MessageTypeSource.Validate, strMessage, MethodInfo.GetCurrentMethod().ToString(),
                             pstrFieldName, clsErrorBase.enErrorCode.WrongFormat, null, null);
                     }
-                    if (pintFileSize > gintMaxByteforFileUploaded)
+                    if (plongFileSize > gintMaxByteforFileUploaded)
                     {
                         blnFormat = false;
                         strMessage = pstrFieldName + "- Size of the file should be less than " + gintMaxByteforFileUploaded + " bytes.";
@@ -421,7 +421,7 @@ namespace SeldaRo
                             clsErrorBase.MessageTypeSource.Validate, strMessage, MethodInfo.GetCurrentMethod().ToString(),
                             pstrFieldName, clsErrorBase.enErrorCode.NoValue, null, null);
                     }
-                    if (pintFileSize == 0)
+                    if (plongFileSize == 0)
                     {
                         blnFormat = false;
                         strMessage = pstrFieldName + "- There is no content in the file.";

@@ -735,7 +735,7 @@ namespace SeldaRo
         }
 
         #region methods       
-        private bool CheckFileExtension(string pstrFileName, int pintRow, string pstrFieldName, long pintFileSize = 0)
+        private bool CheckFileExtension(string pstrFileName, int pintRow, string pstrFieldName, long plongFileSize = 0)
         {
             bool blnChecked = false;
             string strResult = null;
@@ -769,7 +769,7 @@ namespace SeldaRo
 
 
 
-                    if (pintFileSize > gintMaxByteforFileUploaded)
+                    if (plongFileSize > gintMaxByteforFileUploaded)
                     {
                         blnChecked = false;
                         strResult = pstrFieldName + "- Size of the file should be less than " + gintMaxByteforFileUploaded + " bytes.";
@@ -783,7 +783,7 @@ namespace SeldaRo
 
                     }
 
-                    if(pintFileSize == 0)
+                    if(plongFileSize == 0)
                     {
                         blnChecked = false;
                         strResult = pstrFieldName + "- There is no content in the file.";
