@@ -400,7 +400,7 @@ namespace SeldaRo
                     strUploadFileExtension = System.IO.Path.GetExtension(pstrFileName).ToUpper();
                     foreach (string strFileExtension in mstAttachmentContentType)
                     {
-                        if (strUploadFileExtension.Contains(strFileExtension))
+                        if (strUploadFileExtension == strFileExtension)
                         {
                             blnFormat = true;
                             break;
@@ -431,7 +431,12 @@ namespace SeldaRo
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                moclsErrorProcess.ErrorBuilder(pintRow, ref moListofclsError,
+                    clsErrorBase.MessageTypeSource.Exception, ex.Message, MethodInfo.GetCurrentMethod().ToString(),
+                    pstrFieldName, clsErrorBase.enErrorCode.WrongFormat, null, null);
+            }
             return blnFormat;
         }
 

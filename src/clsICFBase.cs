@@ -151,7 +151,7 @@ namespace SeldaRo
             {
                 const string cstrFieldName = "ClaimDate";
                 bool blnFlag = true;
-                Regex objDateTimeISORegex = new Regex(@"^\d{2}-\d{2}-\d{4}\s\d{2}\:\d{2}\:\d{2}\s[+,-]\d{4}$");
+                Regex objDateTimeISORegex = new Regex(@"^\d{2}-\d{2}-\d{4}\s\d{2}\:\d{2}\:\d{2}\s[+-]\d{4}$");
                 Regex objDateTimeUSARegex = new Regex(@"^\d{2}-\d{2}-\d{4}\s\d{2}\:\d{2}\:\d{2}$");
                 Regex objDateTimeUKRegex = new Regex(@"^\d{4}-\d{2}-\d{2}\s\d{2}\:\d{2}\:\d{2}$");
                 string strMessage = null;
@@ -819,7 +819,7 @@ namespace SeldaRo
             {
                 const string cstrFieldName = "ShipDate";
                 bool blnFlag = true;
-                Regex objDateTimeISORegex = new Regex(@"^\d{2}-\d{2}-\d{4}\s\d{2}\:\d{2}\:\d{2}\s[+,-]\d{4}$");
+                Regex objDateTimeISORegex = new Regex(@"^\d{2}-\d{2}-\d{4}\s\d{2}\:\d{2}\:\d{2}\s[+-]\d{4}$");
                 Regex objDateTimeUSARegex = new Regex(@"^\d{2}-\d{2}-\d{4}\s\d{2}\:\d{2}\:\d{2}$");
                 Regex objDateTimeUKRegex = new Regex(@"^\d{4}-\d{2}-\d{2}\s\d{2}\:\d{2}\:\d{2}$");
                 string strMessage = null;

@@ -749,7 +749,7 @@ namespace SeldaRo
                     strFileExtension = Path.GetExtension(pstrFileName).ToUpper();
                     foreach (var contenttype in this.mstAttachmentContentType)
                     {
-                        if (strFileExtension.Contains(contenttype))
+                        if (strFileExtension == contenttype)
                         {
                             blnChecked = true;
                             break;
@@ -801,7 +801,9 @@ namespace SeldaRo
             }
             catch (Exception ex)
             {
-
+                moclsErrorProcess.ErrorBuilder(pintRow, ref moListofclsError,
+                    PIPShared.Error.clsErrorBase.MessageTypeSource.Exception, ex.Message, MethodInfo.GetCurrentMethod().ToString(),
+                    pstrFieldName, clsErrorBase.enErrorCode.FileWrongFormat);
 
             }
             return blnChecked;

@@ -52,6 +52,7 @@ public class ClaimFileTests
 
     [Theory]
     [InlineData(ClaimDate, "09-18-2024 09:30:00", "ClaimDate-The value in the field is outside of defined length or range, incorrect data type or improper format.")]
+    [InlineData(ClaimDate, "09-18-2024 09:30:00 ,0500", "ClaimDate-The value in the field is outside of defined length or range, incorrect data type or improper format.")]
     [InlineData(ClaimDate, "", "ClaimDate-Required value is missing.")]
     [InlineData(Email, "seller.example.com", "Email-Invalid Email")]
     public void BadField_IsRejected(int pintField, string pstrValue, string pstrMessage)

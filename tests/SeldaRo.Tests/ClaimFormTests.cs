@@ -45,6 +45,7 @@ public class ClaimFormTests
 
     [Theory]
     [InlineData("setup.exe", 2048, "Copy of eBay Order Detail-Attachment format does not belong to .jpg, .gif, .png, or .pdf files.")]
+    [InlineData("order.pdfx", 2048, "Copy of eBay Order Detail-Attachment format does not belong to .jpg, .gif, .png, or .pdf files.")]
     [InlineData("order.jpg", 0, "Copy of eBay Order Detail- There is no content in the file.")]
     [InlineData("order.jpg", 10485761, "Copy of eBay Order Detail- Size of the file should be less than 10485760 bytes.")]
     [InlineData("ORDER.PDF", 2048, null)]
@@ -57,6 +58,15 @@ public class ClaimFormTests
         Assert.Equal(pstrMessage == null ? null : "Copy of eBay Order Detail", oError?.FieldName);
         Assert.Equal(pstrMessage, oError?.ErrorMessage);
         Assert.Equal(pstrMessage == null ? pstrFile : null, oForm.ClaimFile);
+    }
+
+    [Fact]
+    public void NullAttachmentName_IsReported()
+    {
+        clsICF_FormBACKUP oForm = new clsICF_FormBACKUP();
+
+        Assert.False(oForm.CheckFileExtension(null, 1, "Copy of eBay Order Detail", 2048));
+        Assert.Equal("Copy of eBay Order Detail", Assert.Single(oForm.moListofclsError).FieldName);
     }
 
     [Theory]
