@@ -735,7 +735,7 @@ namespace SeldaRo
             }
             catch (Exception ex)
             {
-                throw ex;
+                throw;
             }
         }
 
@@ -836,7 +836,7 @@ namespace SeldaRo
             }
             catch (Exception ex)
             {
-                throw ex;
+                throw;
             }
         }
 

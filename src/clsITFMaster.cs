@@ -395,6 +395,9 @@ namespace SeldaRo
             decimal decPolicyCAStampingFeeDue = 0;
             decimal decPolicyICP = 0;
             decimal decPolicyCommission = 0;
+            decimal decPolicyInsuranceProvisioning = 0;
+            decimal decPolicyTaxOnRetailCommission = 0;
+            decimal decPolicyTaxOnInsuranceProvisioning = 0;
             int intPolicyCount = 0;
 
             decimal decVoidInsuredAmount = 0;
@@ -408,6 +411,9 @@ namespace SeldaRo
             decimal decVoidCAStampingFeeDue = 0;
             decimal decVoidICP = 0;
             decimal decVoidCommission = 0;
+            decimal decVoidInsuranceProvisioning = 0;
+            decimal decVoidTaxOnRetailCommission = 0;
+            decimal decVoidTaxOnInsuranceProvisioning = 0;
             int intVoidCount = 0;
 
             try
@@ -429,6 +435,9 @@ namespace SeldaRo
                             decPolicyCAStampingFeeDue = decPolicyCAStampingFeeDue + pclsITF.CAStampingFeeDue;
                             decPolicyICP = decPolicyICP + pclsITF.ICP;
                             decPolicyCommission = decPolicyCommission + pclsITF.Commission;
+                            decPolicyInsuranceProvisioning = decPolicyInsuranceProvisioning + pclsITF.InsuranceProvisioning;
+                            decPolicyTaxOnRetailCommission = decPolicyTaxOnRetailCommission + pclsITF.TaxOnRetailCommission;
+                            decPolicyTaxOnInsuranceProvisioning = decPolicyTaxOnInsuranceProvisioning + pclsITF.TaxOnInsuranceProvisioning;
                             intPolicyCount++;
                         }
 
@@ -445,6 +454,9 @@ namespace SeldaRo
                             decVoidCAStampingFeeDue = decVoidCAStampingFeeDue + pclsITF.CAStampingFeeDue;
                             decVoidICP = decVoidICP + pclsITF.ICP;
                             decVoidCommission = decVoidCommission + pclsITF.Commission;
+                            decVoidInsuranceProvisioning = decVoidInsuranceProvisioning + pclsITF.InsuranceProvisioning;
+                            decVoidTaxOnRetailCommission = decVoidTaxOnRetailCommission + pclsITF.TaxOnRetailCommission;
+                            decVoidTaxOnInsuranceProvisioning = decVoidTaxOnInsuranceProvisioning + pclsITF.TaxOnInsuranceProvisioning;
                             intVoidCount++;
                         }
                     }
@@ -460,6 +472,9 @@ namespace SeldaRo
                 this.mdecPolicyCAStampingFeeDue = decPolicyCAStampingFeeDue;
                 this.mdecPolicyICP = decPolicyICP;
                 this.mdecPolicyCommission = decPolicyCommission;
+                this.mdecPolicyInsuranceProvisioning = decPolicyInsuranceProvisioning;
+                this.mdecPolicyTaxOnRetailCommission = decPolicyTaxOnRetailCommission;
+                this.mdecPolicyTaxOnInsuranceProvisioning = decPolicyTaxOnInsuranceProvisioning;
                 this.mintPolicyCount = intPolicyCount;
 
                 this.mdecVoidInsuredAmount = decVoidInsuredAmount;
@@ -473,6 +488,9 @@ namespace SeldaRo
                 this.mdecVoidCAStampingFeeDue = decVoidCAStampingFeeDue;
                 this.mdecVoidICP = decVoidICP;
                 this.mdecVoidCommission = decVoidCommission;
+                this.mdecVoidInsuranceProvisioning = decVoidInsuranceProvisioning;
+                this.mdecVoidTaxOnRetailCommission = decVoidTaxOnRetailCommission;
+                this.mdecVoidTaxOnInsuranceProvisioning = decVoidTaxOnInsuranceProvisioning;
                 this.mintVoidCount = intVoidCount;
             }
             catch (System.Exception ex)

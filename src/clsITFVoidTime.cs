@@ -338,8 +338,9 @@ namespace SeldaRo
                 this.StringCAGMTTransactionTime = dtCATime.ToString("yyyy-MM-dd HH:mm:ss");
                 strOffset = (dtCATime - this.m_dtGMTTransactionTime).ToString().Replace(":", "").Substring(0, 5);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                moclsErrorProcess.ErrorBuilder(ref this.moListofclsError, clsErrorBase.MessageTypeSource.Exception, ex.Message, MethodBase.GetCurrentMethod().ToString(), "CAGMTOffset");
             }
             return strOffset;
         }

@@ -18,10 +18,14 @@ public class ITFMasterTests
         oMaster.ListofITF.Add(StoredITF(7, "POLICY", "100.00"));
         oMaster.ListofITF.Add(StoredITF(7, "POLICY", "50.25"));
         oMaster.ListofITF.Add(StoredITF(7, "VOID", "40.00"));
+        oMaster.ListofITF.ForEach(o => { o.StringTaxOnRetailCommission = "0.30"; o.StringTaxOnInsuranceProvisioning = "0.10"; });
 
         oMaster.CalculateTotal();
 
         Assert.Equal(2, oMaster.PolicyCount);
+        Assert.Equal(0.60m, oMaster.PolicyTaxOnRetailCommission);
+        Assert.Equal(0.20m, oMaster.PolicyTaxOnInsuranceProvisioning);
+        Assert.Equal(0.30m, oMaster.VoidTaxOnRetailCommission);
         Assert.Equal(150.25m, oMaster.PolicyInsuredAmount);
         Assert.Equal(5.00m, oMaster.PolicyInsuranceCost);
         Assert.Equal(0.16m, oMaster.PolicyCASurplusLinesTax);

@@ -93,6 +93,16 @@ public class ITFTests
     }
 
     [Fact]
+    public void StoredRow_BadWarningShown_ThrowsFromItsCause()
+    {
+        FormatException ex = Assert.Throws<FormatException>(() => new clsITF("110-2233", DateTime.Today, "-0500", DateTime.Today, "-0700",
+            DateTime.Today, "100.00", "120.00", "seller1", "Ann", "", "Lee", 2.50m, 0.40m, 0.30m, 0.02m, 0m,
+            "CA", "US", "1Z999", "UPS", "POLICY", "Yes", 0.08m, 0.08m, 0.01m, 0.01m, null));
+
+        Assert.Contains("Boolean.Parse", ex.StackTrace);
+    }
+
+    [Fact]
     public void RetailPremiumDue_OtherThanTotal_GivesFieldWarning()
     {
         clsITF oITF = NewITF();
