@@ -121,7 +121,7 @@ namespace SeldaRo
                         mdtDate = mdtDate.AddDays(1d);
                     }
                     mstrDate = mdtDate.ToString("MMddyyy");
-                    mstrPremiumTransactionCode = mdtDate.ToString("yyyyMMddhhmmss") + mstrProgramName;
+                    mstrPremiumTransactionCode = mdtDate.ToString("yyyyMMddHHmmss") + mstrProgramName;
                 }
                 catch(Exception)
                 {

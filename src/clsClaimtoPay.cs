@@ -188,6 +188,8 @@ namespace SeldaRo
                     {
                         mboolPassValidate = false;
                     }
+                    else
+                        mboolPassValidate = true;
                 }
                 catch (Exception)
                 {

@@ -41,6 +41,7 @@ public class ACHTests
     [Fact]
     public void Invoice_RoundsWithRemainderAndFileSumsInvoices()
     {
+        DateTime dtBefore = DateTime.Now.AddSeconds(-1);
         clsACHInvoice oInvoice = NewInvoice("PIP", 5.004m, 100.123m);
         clsACHInvoice oSecond = NewInvoice("PIP", 1.00m, 20.00m);
         clsACHInvoiceFile oFile = new clsACHInvoiceFile(DateTime.Today, DateTime.Today, 126.13m, new List<clsACHInvoice> { oInvoice, oSecond });
@@ -52,6 +53,8 @@ public class ACHTests
         Assert.Equal(105, oInvoice.TransactionDollars);
         Assert.Equal("13", oInvoice.TransactionCents);
         Assert.Equal(DateTime.Now.ToString("MMddyyyy"), oInvoice.ACHDate);
+        Assert.EndsWith("PIP", oInvoice.PremiumTransactionCode);
+        Assert.InRange(DateTime.ParseExact(oInvoice.PremiumTransactionCode.Substring(0, 14), "yyyyMMddHHmmss", null), dtBefore, DateTime.Now);
         Assert.Equal(120.123m, oFile.FileTotal);
         Assert.Equal(6.004m, oFile.PremiumDueCustomer);
         Assert.Equal('+', oFile.TransactionSign);

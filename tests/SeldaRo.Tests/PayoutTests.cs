@@ -22,5 +22,7 @@ public class PayoutTests
 
         Assert.False(oPayPal.PassValidate);
         Assert.Null(oPayPal.EmailAddress);
+        oPayPal.EmailAddress = "seller@example.com";
+        Assert.True(oPayPal.PassValidate);
     }
 }
