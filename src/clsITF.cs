@@ -733,7 +733,7 @@ namespace SeldaRo
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
@@ -834,7 +834,7 @@ namespace SeldaRo
                 this.m_decCAStampingFeeDue = pdecCAStampingFeeDue;
                 this.m_clsCommodities = pListofCommodity;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw;
             }
