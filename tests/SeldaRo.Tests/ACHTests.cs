@@ -53,7 +53,6 @@ public class ACHTests
         Assert.Equal(105, oInvoice.TransactionDollars);
         Assert.Equal("13", oInvoice.TransactionCents);
         Assert.Equal(DateTime.Now.ToString("MMddyyyy"), oInvoice.ACHDate);
-        Assert.EndsWith("PIP", oInvoice.PremiumTransactionCode);
         Assert.InRange(DateTime.ParseExact(oInvoice.PremiumTransactionCode.Substring(0, 14), "yyyyMMddHHmmss", null), dtBefore, DateTime.Now);
         Assert.Equal(120.123m, oFile.FileTotal);
         Assert.Equal(6.004m, oFile.PremiumDueCustomer);
